@@ -7,7 +7,6 @@ namespace standard_inout
         static void Main(string[] args)
         {
             bool check = true;
-            double value;
             double result = 0;
 
             while(check)
@@ -17,8 +16,7 @@ namespace standard_inout
                     string line = Console.ReadLine();
                     if (line == null)
                         break;
-                    value = Convert.ToDouble(line);
-                    result += value;
+                    result += Convert.ToDouble(line);
                 }
                 catch
                 {
