@@ -23,20 +23,20 @@ class Program
         Console.WriteLine(SumAsParallel(input));
         Console.WriteLine(SumDefault(input));
 
-        var sw = Stopwatch.StartNew();
+        var swDefault = Stopwatch.StartNew();
         for (var i = 0; i < 10_000; i++)
             SumDefault(input);
-        sw.Stop();
+        swDefault.Stop();
 
-        var sw2 = Stopwatch.StartNew();
+        var swParallel = Stopwatch.StartNew();
         for (var i = 0; i < 10_000; i++)
             SumAsParallel(input);
-        sw2.Stop();
+        swParallel.Stop();
 
         // Milliseconds times 1,000,000 gives nanoseconds; dividing by the 10,000 loop runs gives
         // the average per call.
-        Console.WriteLine(((sw.Elapsed.TotalMilliseconds * 1_000_000) / 10_000).ToString("0.00 ns"));
-        Console.WriteLine(((sw2.Elapsed.TotalMilliseconds * 1_000_000) / 10_000).ToString("0.00 ns"));
+        Console.WriteLine(((swDefault.Elapsed.TotalMilliseconds * 1_000_000) / 10_000).ToString("0.00 ns"));
+        Console.WriteLine(((swParallel.Elapsed.TotalMilliseconds * 1_000_000) / 10_000).ToString("0.00 ns"));
         Console.Read();
     }
 }
